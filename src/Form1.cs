@@ -9,6 +9,33 @@ namespace ecoserversetupcs
 {
    public partial class Form1 : Form
     {
+        // The server folder the user picked, and the mod folders under it, each joined to it as
+        // SelectedFolder + ObjectFolder.
+        string SelectedFolder;
+        string WorkFolder;
+        string WorkFile;
+        string ItemFolder = @"\Mods\AutoGen\Item";
+        string ItemFolder2 = @"\Mods\AutoGen\Food";
+        string ObjectFolder = @"\Mods\AutoGen\WorldObject";
+        string ObjectFolder2 = @"\Mods\Objects";
+        string VehicleFolder = @"\Mods\Vehicles";
+        string ToolFolder = @"\Mods\AutoGen\Tool";
+        string Recipefolder = @"\Mods\AutoGen\Recipe";
+        string ArashiFolder = @"\Mods\Arashi";
+        string[] array1;
+        bool isprocessed;
+        bool gotonext;
+        bool removegraph;
+        bool remove2graph;
+        bool easkip;
+        bool aenuclear;
+        bool rtskip;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
         private void button1_Click(object sender, EventArgs e)
         {
             // Only the Mods subfolder is checked. Every folder and file read below (ItemFolder,
@@ -2969,10 +2996,18 @@ namespace ecoserversetupcs
                     File.Delete(tempfile);
                 }
             }            
-            // This is reached only when every step above finished without an exception. button3 is
-            // enabled only here, so a run that throws leaves it as it was.
+            // This is reached only when every step above finished without an exception.
             MessageBox.Show("Processing Complete!!");           
             button3.Enabled = true;
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                SelectedFolder = folderBrowserDialog1.SelectedPath;
+                label1.Text = SelectedFolder;
+            }
         }
     }
 }

@@ -1,0 +1,11 @@
+// Stand-in for the game server's file of this name: a plain skeleton holding only the lines that the options rewrite.
+[Serialized]
+[RequireComponent(typeof(CraftingComponent))]
+[RequireRoomMaterialTier(2, 18)]
+public partial class ElectronicsAssemblyObject : WorldObject
+{
+    protected override void Initialize()
+    {
+        base.Initialize();
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the game server's file of this name: a plain skeleton holding only the lines that the options rewrite.
+[Serialized]
+[RequireComponent(typeof(LinkComponent))]
+public partial class StorageChestObject : WorldObject
+{
+    protected override void Initialize()
+    {
+        base.Initialize();
+        var storage = this.GetComponent<PublicStorageComponent>();
+        storage.Initialize(16);
+        this.GetComponent<LinkComponent>().Initialize(7);
+    }
+}
