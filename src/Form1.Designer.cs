@@ -249,6 +249,7 @@ namespace ecoserversetupcs
             this.button3.Size = new System.Drawing.Size(120, 23);
             this.button3.TabIndex = 19;
             this.button3.Text = "Check";
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
             // button4
             // 

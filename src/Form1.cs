@@ -3009,5 +3009,38 @@ namespace ecoserversetupcs
                 label1.Text = SelectedFolder;
             }
         }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            // Each log that button1_Click writes, with the marker line its files start with. A
+            // logged file that lost its marker was put back by an update and goes into
+            // check<log>.cfg, the list that button4_Click reads.
+            var logs = new string[] { "stacksize", "storage", "link", "bakery", "mint", "fueledlight", "endgame", "roadtool", "nuclearmod", "furnitures", "planterpot", "arashi", "vehicles" };
+            var markers = new string[] { "//AEmod-Stacksize", "//AEmod-Storage", "//AEmod-Link", "//AEmod-Bakery", "//AEmod-Mint", "//AEmod-Fueledlight", "//AEmod-Endgame", "//AEmod-Roadtool", "//AEmod-Nuclearmod", "//AEmod-Furnitures", "//AEmod-Planterpot", "//AEmod-Arashi", "//AEmod-Vehicles" };
+            var found = 0;
+            for (var i = 0; i < logs.Length; i++)
+            {
+                var atable = SelectedFolder + @"\Mods\AEmod\" + logs[i] + ".cfg";
+                var ctable = SelectedFolder + @"\Mods\AEmod\check" + logs[i] + ".cfg";
+                if (File.Exists(ctable))
+                {
+                    File.Delete(ctable);
+                }
+                if (File.Exists(atable))
+                {
+                    array1 = File.ReadLines(atable).Distinct().ToArray();
+                    foreach (string file in array1)
+                    {
+                        if (File.Exists(file) && !File.ReadLines(file).Contains(markers[i]))
+                        {
+                            var astep1 = new string[] { file };
+                            File.AppendAllLines(ctable, astep1);
+                            found++;
+                        }
+                    }
+                }
+            }
+            MessageBox.Show(found + " file(s) need Fix");
+        }
     }
 }
