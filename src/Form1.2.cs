@@ -536,6 +536,7 @@ namespace ecoserversetupcs
 					}
 				}
 			}
+			aenuclear = checkBox8.Checked;
 			if (checkBox15.Checked)
 			{
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkendgame.cfg";
@@ -1554,8 +1555,8 @@ namespace ecoserversetupcs
 					array1 = File.ReadLines(configFile).ToArray<string>();
 					foreach (string entry in array1)
 					{
-						// Both road tool files are keyed on the RoadToolItem.cs entry. The second
-						// loop patches RoadTool.cs in ItemFolder.
+						// Each road tool file is keyed on its own entry. The second loop patches
+						// RoadTool.cs in ItemFolder.
 						if (entry.Contains("\\RoadToolItem.cs"))
 						{
 							string targetFile = SelectedFolder + ToolFolder + "\\RoadToolItem.cs";
@@ -1595,7 +1596,7 @@ namespace ecoserversetupcs
 					array1 = File.ReadLines(configFile).ToArray<string>();
 					foreach (string entry in array1)
 					{
-						if (!entry.Contains("\\RoadToolItem.cs"))
+						if (!entry.Contains("\\RoadTool.cs"))
 						{
 							continue;
 						}
@@ -1697,12 +1698,10 @@ namespace ecoserversetupcs
 					array1 = File.ReadLines(configFile).ToArray<string>();
 					foreach (string entry in array1)
 					{
-						if (!entry.Contains("\\LaserObject.cs"))
+						if (!entry.Contains("\\ComputerLabObject.cs"))
 						{
 							continue;
 						}
-						// This loop is keyed on the LaserObject.cs entry, yet the file it patches
-						// is ComputerLabObject.cs.
 						string targetFile = SelectedFolder + ObjectFolder2 + "\\ComputerLabObject.cs";
 						File.ReadLines(targetFile).ToArray<string>();
 						string tempFile = targetFile + "temp.cs";

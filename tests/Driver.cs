@@ -16,7 +16,7 @@ namespace ecoserversetupcs.Tests
     {
         public static readonly string Stubs = FindStubs();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "aemod-" + Guid.NewGuid().ToString("N"));
-        public readonly Form1 Form = new Form1();
+        public Form1 Form = new Form1();
         // The text of every message box shown, in order.
         public readonly List<string> Messages = new List<string>();
 
@@ -30,6 +30,15 @@ namespace ecoserversetupcs.Tests
                 foreach (var file in Directory.GetFiles(Stubs, "*", SearchOption.AllDirectories))
                     File.Copy(file, file.Replace(Stubs, Folder));
             }
+            Form.Show();
+            Choose(Folder);
+        }
+
+        // Closes the window and starts a new one on the same folder, as a user would the next day.
+        public void Restart()
+        {
+            Form.Dispose();
+            Form = new Form1();
             Form.Show();
             Choose(Folder);
         }
