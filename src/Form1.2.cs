@@ -485,6 +485,7 @@ namespace ecoserversetupcs
 							"//AEmod-Fueledlight",
 							""
 						});
+						isprocessed = false;
 						bool noCrafting = true;
 						bool hasFuel = false;
 						bool hasGenerator = false;
@@ -508,6 +509,7 @@ namespace ecoserversetupcs
 						// PowerGeneratorComponent.
 						if (!noCrafting || !hasFuel || hasGenerator)
 						{
+							File.Delete(tempFile);
 							continue;
 						}
 						foreach (string line in lines)
@@ -1676,7 +1678,7 @@ namespace ecoserversetupcs
 							{
 								if (line.Contains("this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }"))
 								{
-									File.AppendAllLines(tempFile, new string[2] { line, "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, false);" });
+									File.AppendAllLines(tempFile, new string[1] { "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, false);" });
 									isprocessed = true;
 								}
 								else
@@ -1715,7 +1717,7 @@ namespace ecoserversetupcs
 						{
 							if (line.Contains("this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }"))
 							{
-								File.AppendAllLines(tempFile, new string[2] { line, "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, false);" });
+								File.AppendAllLines(tempFile, new string[1] { "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, true);" });
 								isprocessed = true;
 							}
 							else

@@ -2041,11 +2041,10 @@ namespace ecoserversetupcs
                     {
                         if (l.Contains("this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }"))
                         {
-                            // The matched line is written unchanged and the three-type
-                            // PowerGridNetworkComponent call is added on the line after it. The
-                            // match is a prefix, so it fires whatever the rest of that dictionary
-                            // holds.
-                            var dstep3 = new string[] { l,"this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, false);" };
+                            // The matched line is replaced by the three-type
+                            // PowerGridNetworkComponent call. The match is a prefix, so it fires
+                            // whatever the rest of that dictionary holds.
+                            var dstep3 = new string[] { "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, false);" };
                             File.AppendAllLines(tempfile, dstep3);
                             isprocessed = true;
                         }
@@ -2081,7 +2080,7 @@ namespace ecoserversetupcs
                     {
                         if (l.Contains("this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }"))
                         {
-                            var fstep3 = new string[] { l , "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, false);" };
+                            var fstep3 = new string[] { "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, true);" };
                             File.AppendAllLines(tempfile, fstep3);
                             isprocessed = true;
                         }

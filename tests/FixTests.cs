@@ -71,6 +71,22 @@ namespace ecoserversetupcs.Tests
         }
 
         [Fact]
+        public void FixLeavesALightThatNowCraftsAsItIsWithNoTempFile()
+        {
+            using (var run = new Driver())
+            {
+                run.Tick("fueledlight").Click("button1");
+                const string lantern = @"Mods\AutoGen\WorldObject\Lantern.cs";
+                var update = File.ReadAllText(Path.Combine(Driver.Stubs, "Mods/AutoGen/WorldObject/Lantern.cs")).Replace("[Serialized]", "[Serialized]\n[RequireComponent(typeof(CraftingComponent))]");
+                File.WriteAllText(run.Full(lantern), update);
+                run.Click("button3");
+                run.Click("button4");
+                Assert.Equal(update, run.Text(lantern));
+                Assert.Empty(Directory.GetFiles(run.Folder, "*temp.cs", SearchOption.AllDirectories));
+            }
+        }
+
+        [Fact]
         public void FixAfterAFreshStartGivesEndgameWithNuclearmodTheThreeTypeNetwork()
         {
             using (var run = new Driver())

@@ -189,13 +189,9 @@ namespace ecoserversetupcs.Tests
         {
             using (var run = Process("nuclearmod"))
             {
-                const string network = "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, false);";
-                foreach (var file in new[] { Objects2 + "LaserObject.cs", Objects2 + "ComputerLabObject.cs" })
-                {
-                    var lines = run.Lines(file);
-                    var at = System.Array.FindIndex(lines, l => l.Contains("{ typeof(ComputerLabObject), 1 } }"));
-                    Assert.Equal(network, lines[at + 1]);
-                }
+                const string network = "this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }, { typeof(ComputerLabObject), 1 }, { typeof(PlasmaContainerObject), 1 } }, ";
+                Assert.Equal(new[] { network + "false);" }, run.Lines(Objects2 + "LaserObject.cs").Where(l => l.Contains("PowerGridNetworkComponent>().Initialize(")));
+                Assert.Equal(new[] { network + "true);" }, run.Lines(Objects2 + "ComputerLabObject.cs").Where(l => l.Contains("PowerGridNetworkComponent>().Initialize(")));
                 Marked(run, "//AEmod-Nuclearmod", Objects2 + "LaserObject.cs", Objects2 + "ComputerLabObject.cs");
                 Logged(run, "nuclearmod.cfg", Objects2 + "LaserObject.cs", Objects2 + "ComputerLabObject.cs");
                 Assert.True(File.Exists(run.Full(@"Mods\AEmod\Nuclearmod\Nuclearmod.txt")));
