@@ -19,12 +19,12 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkstacksize.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray<string>();
+					array1 = File.ReadLines(WorkFile).ToArray();
 					foreach (string targetFile in array1)
 					{
 						// The whole file is read into memory before the target is deleted, because
 						// File.ReadLines is lazy and keeps the file open while it is enumerated.
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						// The temp file sits beside the target with "temp.cs" appended to the full
 						// name, e.g. "X.cs" becomes "X.cstemp.cs".
 						string tempFile = targetFile + "temp.cs";
@@ -85,7 +85,7 @@ namespace ecoserversetupcs
 							// same delete-then-move order. It is read whole first, because the
 							// temp is replaced over it.
 							File.WriteAllText(listTemp, "");
-							lines = File.ReadLines(listFile).ToArray<string>();
+							lines = File.ReadLines(listFile).ToArray();
 							foreach (string listLine in lines)
 							{
 								// Any list line that contains the path as a substring is dropped,
@@ -109,10 +109,10 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkstorage.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray<string>();
+					array1 = File.ReadLines(WorkFile).ToArray();
 					foreach (string targetFile in array1)
 					{
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -164,7 +164,7 @@ namespace ecoserversetupcs
 							string listFile = SelectedFolder + "\\Mods\\AEmod\\storage.cfg";
 							string listTemp = listFile + "temp.cs";
 							File.WriteAllText(listTemp, "");
-							lines = File.ReadLines(listFile).ToArray<string>();
+							lines = File.ReadLines(listFile).ToArray();
 							foreach (string listLine in lines)
 							{
 								if (!listLine.Contains(targetFile))
@@ -184,12 +184,12 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checklink.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray<string>();
+					array1 = File.ReadLines(WorkFile).ToArray();
 					foreach (string entry in array1)
 					{
 						Console.WriteLine(entry);
 						string targetFile = entry;
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						bool hasLink = false;
 						bool hasLinkInit = false;
 						isprocessed = false;
@@ -273,7 +273,7 @@ namespace ecoserversetupcs
 							string listFile = SelectedFolder + "\\Mods\\AEmod\\link.cfg";
 							string listTemp = listFile + "temp.cs";
 							File.WriteAllText(listTemp, "");
-							lines = File.ReadLines(listFile).ToArray<string>();
+							lines = File.ReadLines(listFile).ToArray();
 							foreach (string listLine in lines)
 							{
 								if (!listLine.Contains(targetFile))
@@ -293,7 +293,7 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkbakery.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray<string>();
+					array1 = File.ReadLines(WorkFile).ToArray();
 					foreach (string entry in array1)
 					{
 						// Only the entry's file name is tested. The path actually opened is
@@ -301,7 +301,7 @@ namespace ecoserversetupcs
 						if (entry.Contains("BakeryOven.cs"))
 						{
 							string targetFile = SelectedFolder + ObjectFolder + "\\BakeryOven.cs";
-							string[] lines = File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -360,13 +360,13 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkbakery.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray<string>();
+					array1 = File.ReadLines(WorkFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("CastIronStove.cs"))
 						{
 							string targetFile = SelectedFolder + ObjectFolder + "\\CastIronStove.cs";
-							string[] lines = File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -426,7 +426,7 @@ namespace ecoserversetupcs
 					// checkmint.cfg is only tested for existence. Its lines are not read, and
 					// Mint.cs is always the target.
 					string targetFile = SelectedFolder + ObjectFolder + "\\Mint.cs";
-					string[] lines = File.ReadLines(targetFile).ToArray<string>();
+					string[] lines = File.ReadLines(targetFile).ToArray();
 					isprocessed = false;
 					string tempFile = targetFile + "temp.cs";
 					File.WriteAllLines(tempFile, new string[2]
@@ -474,12 +474,12 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkfueledlight.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray<string>();
+					array1 = File.ReadLines(WorkFile).ToArray();
 					foreach (string entry in array1)
 					{
 						string targetFile = entry;
 						string tempFile = targetFile + "temp.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						File.WriteAllLines(tempFile, new string[2]
 						{
 							"//AEmod-Fueledlight",
@@ -546,7 +546,7 @@ namespace ecoserversetupcs
 				{
 					// Each endgame sub-block reads checkendgame.cfg again. From Factory.cs on, the
 					// array read at 668 is reused.
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (!entry.Contains("Biodiesel.cs"))
@@ -554,7 +554,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ItemFolder + "\\Biodiesel.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						isprocessed = false;
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
@@ -586,13 +586,13 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("Epoxy.cs"))
 						{
 							string targetFile = SelectedFolder + ItemFolder + "\\Epoxy.cs";
-							string[] lines = File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							isprocessed = false;
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
@@ -623,13 +623,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("Gasoline.cs"))
 						{
 							string targetFile = SelectedFolder + ItemFolder + "\\Gasoline.cs";
-							string[] lines = File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							isprocessed = false;
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
@@ -660,13 +660,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("Plastic.cs"))
 						{
 							string targetFile = SelectedFolder + ItemFolder + "\\Plastic.cs";
-							string[] lines = File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							isprocessed = false;
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
@@ -697,13 +697,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("Petroleum.cs"))
 						{
 							string targetFile = SelectedFolder + ItemFolder + "\\Petroleum.cs";
-							string[] lines = File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							isprocessed = false;
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
@@ -737,7 +737,7 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (!entry.Contains("Factory.cs"))
@@ -745,7 +745,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\Factory.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -823,7 +823,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\OilRefinery.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -877,7 +877,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\CombustionGenerator.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -931,7 +931,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\WindTurbine.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -990,7 +990,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\SolarGenerator.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1049,7 +1049,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\MachineShop.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1129,7 +1129,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\ElectronicsAssembly.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1230,7 +1230,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\PumpJack.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1268,7 +1268,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\ComputerLab.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1309,7 +1309,7 @@ namespace ecoserversetupcs
 						// committed. The file is then read back at 1213 for the class pass.
 						File.Delete(targetFile);
 						File.Move(tempFile, targetFile);
-						lines = File.ReadLines(targetFile).ToArray<string>();
+						lines = File.ReadLines(targetFile).ToArray();
 						gotonext = false;
 						removegraph = false;
 						remove2graph = false;
@@ -1416,7 +1416,7 @@ namespace ecoserversetupcs
 							// only marker lines. The class it held is the one now written into
 							// ComputerLab.cs above.
 							targetFile = SelectedFolder + ObjectFolder2 + "\\ComputerLabObject.cs";
-							lines = File.ReadLines(targetFile).ToArray<string>();
+							lines = File.ReadLines(targetFile).ToArray();
 							// With checkBox2 ticked the marker pair carries the Link tag as well
 							// as Endgame.
 							if (checkBox2.Checked)
@@ -1448,7 +1448,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\Laser.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1502,7 +1502,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder2 + "\\LaserObject.cs";
-						File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1510,7 +1510,7 @@ namespace ecoserversetupcs
 							""
 						});
 						isprocessed = false;
-						foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+						foreach (string line in lines)
 						{
 							// Laser consumption is doubled, 6000 to 12000. This match is tried
 							// before the checkBox8 branch, so a line holding both parts gets only
@@ -1554,7 +1554,7 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkroadtool.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						// Each road tool file is keyed on its own entry. The second loop patches
@@ -1562,7 +1562,7 @@ namespace ecoserversetupcs
 						if (entry.Contains("\\RoadToolItem.cs"))
 						{
 							string targetFile = SelectedFolder + ToolFolder + "\\RoadToolItem.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -1570,7 +1570,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("[RepairRequiresSkill(typeof(RoadConstructionSkill), 1)]"))
 								{
@@ -1595,7 +1595,7 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (!entry.Contains("\\RoadTool.cs"))
@@ -1603,7 +1603,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ItemFolder + "\\RoadTool.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1611,7 +1611,7 @@ namespace ecoserversetupcs
 							""
 						});
 						isprocessed = false;
-						lines = File.ReadLines(targetFile).ToArray<string>();
+						lines = File.ReadLines(targetFile).ToArray();
 						gotonext = false;
 						removegraph = false;
 						rtskip = false;
@@ -1660,13 +1660,13 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checknuclearmod.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\LaserObject.cs"))
 						{
 							string targetFile = SelectedFolder + ObjectFolder2 + "\\LaserObject.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -1674,7 +1674,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }"))
 								{
@@ -1697,7 +1697,7 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (!entry.Contains("\\ComputerLabObject.cs"))
@@ -1705,7 +1705,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder2 + "\\ComputerLabObject.cs";
-						File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1713,7 +1713,7 @@ namespace ecoserversetupcs
 							""
 						});
 						isprocessed = false;
-						foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+						foreach (string line in lines)
 						{
 							if (line.Contains("this.GetComponent<PowerGridNetworkComponent>().Initialize(new Dictionary<Type, int> { { typeof(LaserObject), 4 }"))
 							{
@@ -1742,7 +1742,7 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkfurnitures.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (!entry.Contains("\\SmeltIron.cs"))
@@ -1750,7 +1750,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + Recipefolder + "\\SmeltIron.cs";
-						string[] lines = File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1759,7 +1759,7 @@ namespace ecoserversetupcs
 						});
 						isprocessed = false;
 						bool needsRecipe = true;
-						lines = File.ReadLines(targetFile).ToArray<string>();
+						lines = File.ReadLines(targetFile).ToArray();
 						// A file that already mentions IronWasteItem has the recipe. needsRecipe
 						// then stays false, every line is skipped, isprocessed stays false and the
 						// temp file is deleted, so reruns leave SmeltIron.cs untouched.
@@ -1812,13 +1812,13 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkplanterpot.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\PlanterPotRound.cs"))
 						{
 							string targetFile = SelectedFolder + ObjectFolder + "\\PlanterPotRound.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -1826,7 +1826,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								// The planter now costs 10 clay under clay production instead of
 								// 10 stone, and its dirt ingredient is commented out.
@@ -1863,7 +1863,7 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (!entry.Contains("\\PlanterPotSquare.cs"))
@@ -1871,7 +1871,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ObjectFolder + "\\PlanterPotSquare.cs";
-						File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1879,7 +1879,7 @@ namespace ecoserversetupcs
 							""
 						});
 						isprocessed = false;
-						foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+						foreach (string line in lines)
 						{
 							if (line.Contains("new CraftingElement<StoneItem>(typeof(StoneworkingEfficiencySkill), 10, StoneworkingEfficiencySkill.MultiplicativeStrategy),"))
 							{
@@ -1918,7 +1918,7 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkarashi.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (!entry.Contains("\\Arashi_Nature_Plants.cs"))
@@ -1926,7 +1926,7 @@ namespace ecoserversetupcs
 							continue;
 						}
 						string targetFile = SelectedFolder + ArashiFolder + "\\Arashi_Nature_Plants.cs";
-						File.ReadLines(targetFile).ToArray<string>();
+						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
 						File.WriteAllLines(tempFile, new string[2]
 						{
@@ -1934,7 +1934,7 @@ namespace ecoserversetupcs
 							""
 						});
 						isprocessed = false;
-						foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+						foreach (string line in lines)
 						{
 							// "Val = 2," is matched anywhere on a line, so any other assignment
 							// ending in "Val = 2," is set to "Val = 1," as well.
@@ -1991,13 +1991,13 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkvehicles.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\Excavator.cs"))
 						{
 							string targetFile = SelectedFolder + ObjectFolder2 + "\\Excavator.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2005,7 +2005,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("this.GetComponent<FuelSupplyComponent>().Initialize("))
 								{
@@ -2035,13 +2035,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\SmallWoodCart.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\SmallWoodCart.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2049,7 +2049,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
@@ -2096,7 +2096,7 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						// The leading backslash keeps "\\SmallWoodCart.cs" entries from matching
@@ -2104,7 +2104,7 @@ namespace ecoserversetupcs
 						if (entry.Contains("\\WoodCart.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\WoodCart.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2112,7 +2112,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
@@ -2155,13 +2155,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\PoweredCart.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\PoweredCart.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2169,7 +2169,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
@@ -2212,13 +2212,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\Truck.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\Truck.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2226,7 +2226,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
@@ -2281,13 +2281,13 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkvehicles.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\Excavator.cs"))
 						{
 							string targetFile = SelectedFolder + ObjectFolder2 + "\\Excavator.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2295,7 +2295,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("this.GetComponent<FuelSupplyComponent>().Initialize("))
 								{
@@ -2323,13 +2323,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\SmallWoodCart.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\SmallWoodCart.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2337,7 +2337,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
@@ -2380,13 +2380,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\WoodCart.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\WoodCart.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2394,7 +2394,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
@@ -2437,13 +2437,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\PoweredCart.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\PoweredCart.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2451,7 +2451,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
@@ -2494,13 +2494,13 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray<string>();
+					array1 = File.ReadLines(configFile).ToArray();
 					foreach (string entry in array1)
 					{
 						if (entry.Contains("\\Truck.cs"))
 						{
 							string targetFile = SelectedFolder + VehicleFolder + "\\Truck.cs";
-							File.ReadLines(targetFile).ToArray<string>();
+							string[] lines = File.ReadLines(targetFile).ToArray();
 							string tempFile = targetFile + "temp.cs";
 							File.WriteAllLines(tempFile, new string[2]
 							{
@@ -2508,7 +2508,7 @@ namespace ecoserversetupcs
 								""
 							});
 							isprocessed = false;
-							foreach (string line in File.ReadLines(targetFile).ToArray<string>())
+							foreach (string line in lines)
 							{
 								if (line.Contains("{ typeof(DirtRoadBlock)"))
 								{
