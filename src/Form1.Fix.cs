@@ -19,8 +19,8 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkstacksize.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray();
-					foreach (string targetFile in array1)
+					fileList = File.ReadLines(WorkFile).ToArray();
+					foreach (string targetFile in fileList)
 					{
 						// The whole file is read into memory before the target is deleted, because
 						// File.ReadLines is lazy and keeps the file open while it is enumerated.
@@ -109,8 +109,8 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkstorage.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray();
-					foreach (string targetFile in array1)
+					fileList = File.ReadLines(WorkFile).ToArray();
+					foreach (string targetFile in fileList)
 					{
 						string[] lines = File.ReadLines(targetFile).ToArray();
 						string tempFile = targetFile + "temp.cs";
@@ -184,8 +184,8 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checklink.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(WorkFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						Console.WriteLine(entry);
 						string targetFile = entry;
@@ -293,8 +293,8 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkbakery.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(WorkFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						// Only the entry's file name is tested. The path actually opened is
 						// rebuilt from SelectedFolder and ObjectFolder.
@@ -360,8 +360,8 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkbakery.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(WorkFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("CastIronStove.cs"))
 						{
@@ -474,8 +474,8 @@ namespace ecoserversetupcs
 				WorkFile = SelectedFolder + "\\Mods\\AEmod\\checkfueledlight.cfg";
 				if (File.Exists(WorkFile))
 				{
-					array1 = File.ReadLines(WorkFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(WorkFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						string targetFile = entry;
 						string tempFile = targetFile + "temp.cs";
@@ -546,8 +546,8 @@ namespace ecoserversetupcs
 				{
 					// Each endgame sub-block reads checkendgame.cfg again. From Factory.cs on, the
 					// array read at 668 is reused.
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("Biodiesel.cs"))
 						{
@@ -586,8 +586,8 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("Epoxy.cs"))
 						{
@@ -623,8 +623,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("Gasoline.cs"))
 						{
@@ -660,8 +660,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("Plastic.cs"))
 						{
@@ -697,8 +697,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("Petroleum.cs"))
 						{
@@ -737,8 +737,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("Factory.cs"))
 						{
@@ -816,7 +816,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("OilRefinery.cs"))
 						{
@@ -870,7 +870,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("CombustionGenerator.cs"))
 						{
@@ -924,7 +924,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("WindTurbine.cs"))
 						{
@@ -983,7 +983,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("SolarGenerator.cs"))
 						{
@@ -1042,7 +1042,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("MachineShop.cs"))
 						{
@@ -1122,7 +1122,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("ElectronicsAssembly.cs"))
 						{
@@ -1223,7 +1223,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("PumpJack.cs"))
 						{
@@ -1261,7 +1261,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("ComputerLab.cs"))
 						{
@@ -1441,7 +1441,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("Laser.cs"))
 						{
@@ -1495,7 +1495,7 @@ namespace ecoserversetupcs
 							File.Delete(tempFile);
 						}
 					}
-					foreach (string entry in array1)
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("LaserObject.cs"))
 						{
@@ -1554,8 +1554,8 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkroadtool.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						// Each road tool file is keyed on its own entry. The second loop patches
 						// RoadTool.cs in ItemFolder.
@@ -1595,8 +1595,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("\\RoadTool.cs"))
 						{
@@ -1660,8 +1660,8 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checknuclearmod.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\LaserObject.cs"))
 						{
@@ -1697,8 +1697,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("\\ComputerLabObject.cs"))
 						{
@@ -1742,8 +1742,8 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkfurnitures.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("\\SmeltIron.cs"))
 						{
@@ -1812,8 +1812,8 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkplanterpot.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\PlanterPotRound.cs"))
 						{
@@ -1863,8 +1863,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("\\PlanterPotSquare.cs"))
 						{
@@ -1918,8 +1918,8 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkarashi.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (!entry.Contains("\\Arashi_Nature_Plants.cs"))
 						{
@@ -1991,8 +1991,8 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkvehicles.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\Excavator.cs"))
 						{
@@ -2035,8 +2035,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\SmallWoodCart.cs"))
 						{
@@ -2096,8 +2096,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						// The leading backslash keeps "\\SmallWoodCart.cs" entries from matching
 						// here, since the character before "WoodCart" in them is "l", not "\".
@@ -2155,8 +2155,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\PoweredCart.cs"))
 						{
@@ -2212,8 +2212,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\Truck.cs"))
 						{
@@ -2281,8 +2281,8 @@ namespace ecoserversetupcs
 				string configFile = SelectedFolder + "\\Mods\\AEmod\\checkvehicles.cfg";
 				if (File.Exists(configFile))
 				{
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\Excavator.cs"))
 						{
@@ -2323,8 +2323,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\SmallWoodCart.cs"))
 						{
@@ -2380,8 +2380,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\WoodCart.cs"))
 						{
@@ -2437,8 +2437,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\PoweredCart.cs"))
 						{
@@ -2494,8 +2494,8 @@ namespace ecoserversetupcs
 							}
 						}
 					}
-					array1 = File.ReadLines(configFile).ToArray();
-					foreach (string entry in array1)
+					fileList = File.ReadLines(configFile).ToArray();
+					foreach (string entry in fileList)
 					{
 						if (entry.Contains("\\Truck.cs"))
 						{

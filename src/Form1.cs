@@ -22,7 +22,7 @@ namespace ecoserversetupcs
         string ToolFolder = @"\Mods\AutoGen\Tool";
         string Recipefolder = @"\Mods\AutoGen\Recipe";
         string ArashiFolder = @"\Mods\Arashi";
-        string[] array1;
+        string[] fileList;
         bool isprocessed;
         bool gotonext;
         bool removegraph;
@@ -172,8 +172,8 @@ namespace ecoserversetupcs
                 // GetFiles takes a snapshot of the folder's top-level files, of every extension,
                 // before any temp file exists. So the temp files created beside each source in
                 // this loop are never visited. Subfolders are not searched.
-                array1 = Directory.GetFiles(WorkFolder);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(WorkFolder);
+                foreach (string file in fileList)
                 {
                     //ItemFolder
                     var lines = File.ReadLines(file).ToArray();
@@ -238,9 +238,9 @@ namespace ecoserversetupcs
                 }
                 // This is the same rewrite over ItemFolder2, logging to the same stacksize.cfg.
                 WorkFolder = SelectedFolder + ItemFolder2;
-                array1 = Directory.GetFiles(WorkFolder);
+                fileList = Directory.GetFiles(WorkFolder);
                 //ItemFolder2
-                foreach (string file in array1)
+                foreach (string file in fileList)
                 {
                     var lines = File.ReadLines(file).ToArray();
                     var i = -1;
@@ -290,8 +290,8 @@ namespace ecoserversetupcs
             if (checkBox9.Checked)
             {
                 WorkFolder = SelectedFolder + ObjectFolder;
-                array1 = Directory.GetFiles(WorkFolder);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(WorkFolder);
+                foreach (string file in fileList)
                 {
                     var lines = File.ReadLines(file).ToArray();
                     var step1 = new string[] { "//AEmod-Storage", "" };
@@ -356,8 +356,8 @@ namespace ecoserversetupcs
             if (checkBox2.Checked)
             {
                 WorkFolder = SelectedFolder + ObjectFolder;
-                array1 = Directory.GetFiles(WorkFolder);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(WorkFolder);
+                foreach (string file in fileList)
                 {
                     Console.WriteLine(file);
                     var step1 = file;
@@ -458,8 +458,8 @@ namespace ecoserversetupcs
                 // This is the same Link rewrite over ObjectFolder2, and it logs to the same
                 // link.cfg.
                 WorkFolder = SelectedFolder + ObjectFolder2;
-                array1 = Directory.GetFiles(WorkFolder);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(WorkFolder);
+                foreach (string file in fileList)
                 {
                     Console.WriteLine(file);
                     var step1 = file;
@@ -741,8 +741,8 @@ namespace ecoserversetupcs
             if (checkBox17.Checked)
             {
                 WorkFolder = SelectedFolder + ObjectFolder;
-                array1 = Directory.GetFiles(WorkFolder);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(WorkFolder);
+                foreach (string file in fileList)
                 {
                     var ahstep = new string[] { "//AEmod-Fueledlight", "" };
                     var step1 = file;
@@ -1998,8 +1998,8 @@ namespace ecoserversetupcs
                 var foodhome2 = @"\AEmod\Food";
                 var foodstep2 = foodstep1 + foodhome2;
                 Directory.CreateDirectory(foodhome1 + foodhome2);
-                array1 = Directory.GetFiles(foodstep2);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(foodstep2);
+                foreach (string file in fileList)
                 {
                     var afile = Path.GetFileName(file);
                     var found = foodhome1 + foodhome2 + @"\" + afile;
@@ -2018,8 +2018,8 @@ namespace ecoserversetupcs
                 var foodhome2 = @"\AEmod\Nuclearmod";
                 var foodstep2 = foodstep1 + foodhome2;
                 Directory.CreateDirectory(foodhome1 + foodhome2);
-                array1 = Directory.GetFiles(foodstep2);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(foodstep2);
+                foreach (string file in fileList)
                 {
                     var afile = Path.GetFileName(file);
                     var found = foodhome1 + foodhome2 + @"\" + afile;
@@ -2200,8 +2200,8 @@ namespace ecoserversetupcs
                 var ahome1 = @"\AEmod\FurnitureItems";
                 var step5 = step4 + ahome1;
                 Directory.CreateDirectory(setuplocation + ahome1);
-                array1 = Directory.GetFiles(step5);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(step5);
+                foreach (string file in fileList)
                 {
                     var done = file;
                     var found = Path.GetFileName(file);
@@ -2211,8 +2211,8 @@ namespace ecoserversetupcs
                 var ahome2 = @"\AEmod\FurnitureObjects";
                 var step6 = step4 + ahome2;
                 Directory.CreateDirectory(setuplocation + ahome2);
-                array1 = Directory.GetFiles(step6);
-                foreach (string file in array1)
+                fileList = Directory.GetFiles(step6);
+                foreach (string file in fileList)
                 {
                     var done = file;
                     var found = Path.GetFileName(file);
@@ -2227,8 +2227,8 @@ namespace ecoserversetupcs
                     var ahome3b = @"\AEmod\FurnitureTechsMod";
                     var step7 = step4 + ahome3b;
                     Directory.CreateDirectory(setuplocation + ahome3);
-                    array1 = Directory.GetFiles(step7);
-                    foreach (string file in array1)
+                    fileList = Directory.GetFiles(step7);
+                    foreach (string file in fileList)
                     {
                         var done = file;
                         var found = Path.GetFileName(file);
@@ -2240,8 +2240,8 @@ namespace ecoserversetupcs
                     var ahome3 = @"\AEmod\FurnitureTechs";
                     var step7 = step4 + ahome3;
                     Directory.CreateDirectory(setuplocation + ahome3);
-                    array1 = Directory.GetFiles(step7);
-                    foreach (string file in array1)
+                    fileList = Directory.GetFiles(step7);
+                    foreach (string file in fileList)
                     {
                         var done = file;
                         var found = Path.GetFileName(file);
@@ -3027,8 +3027,8 @@ namespace ecoserversetupcs
                 }
                 if (File.Exists(atable))
                 {
-                    array1 = File.ReadLines(atable).Distinct().ToArray();
-                    foreach (string file in array1)
+                    fileList = File.ReadLines(atable).Distinct().ToArray();
+                    foreach (string file in fileList)
                     {
                         if (File.Exists(file) && !File.ReadLines(file).Contains(markers[i]))
                         {
