@@ -185,10 +185,9 @@ namespace ecoserversetupcs
 				if (File.Exists(WorkFile))
 				{
 					fileList = File.ReadLines(WorkFile).ToArray();
-					foreach (string entry in fileList)
+					foreach (string targetFile in fileList)
 					{
-						Console.WriteLine(entry);
-						string targetFile = entry;
+						Console.WriteLine(targetFile);
 						string[] lines = File.ReadLines(targetFile).ToArray();
 						bool hasLink = false;
 						bool hasLinkInit = false;
@@ -475,9 +474,8 @@ namespace ecoserversetupcs
 				if (File.Exists(WorkFile))
 				{
 					fileList = File.ReadLines(WorkFile).ToArray();
-					foreach (string entry in fileList)
+					foreach (string targetFile in fileList)
 					{
-						string targetFile = entry;
 						string tempFile = targetFile + "temp.cs";
 						string[] lines = File.ReadLines(targetFile).ToArray();
 						File.WriteAllLines(tempFile, new string[2]

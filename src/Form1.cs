@@ -243,14 +243,12 @@ namespace ecoserversetupcs
                 foreach (string file in fileList)
                 {
                     var lines = File.ReadLines(file).ToArray();
-                    var i = -1;
                     var step1 = new string[] { "//AEmod-Stacksize", "" };
                     var tempfile = file + "temp.cs";
                     File.WriteAllLines(tempfile, step1);
                     isprocessed = false;
                     foreach (string l in lines)
                     {
-                        i++;
                         if (l.Contains("[MaxStackSize"))
                         {
                             if (l.Contains("[MaxStackSize(20)]"))
@@ -360,8 +358,7 @@ namespace ecoserversetupcs
                 foreach (string file in fileList)
                 {
                     Console.WriteLine(file);
-                    var step1 = file;
-                    var lines = File.ReadLines(step1).ToArray();
+                    var lines = File.ReadLines(file).ToArray();
                     var rq = false;
                     var feq = false;
                     isprocessed = false;
@@ -444,10 +441,10 @@ namespace ecoserversetupcs
                     }
                     if (isprocessed)
                     {
-                        File.Delete(step1);
-                        File.Move(tempfile, step1);
+                        File.Delete(file);
+                        File.Move(tempfile, file);
                         var atable = SelectedFolder + @"\Mods\AEmod\link.cfg";
-                        var astep1 = new string[] { step1 };
+                        var astep1 = new string[] { file };
                         File.AppendAllLines(atable, astep1);
                     }
                     else
@@ -462,8 +459,7 @@ namespace ecoserversetupcs
                 foreach (string file in fileList)
                 {
                     Console.WriteLine(file);
-                    var step1 = file;
-                    var lines = File.ReadLines(step1).ToArray();
+                    var lines = File.ReadLines(file).ToArray();
                     var rq = false;
                     var feq = false;
                     isprocessed = false;
@@ -531,10 +527,10 @@ namespace ecoserversetupcs
                     }
                     if (isprocessed)
                     {
-                        File.Delete(step1);
-                        File.Move(tempfile, step1);
+                        File.Delete(file);
+                        File.Move(tempfile, file);
                         var atable = SelectedFolder + @"\Mods\AEmod\link.cfg";
-                        var astep1 = new string[] { step1 };
+                        var astep1 = new string[] { file };
                         File.AppendAllLines(atable, astep1);
                     }
                     else
@@ -745,9 +741,8 @@ namespace ecoserversetupcs
                 foreach (string file in fileList)
                 {
                     var ahstep = new string[] { "//AEmod-Fueledlight", "" };
-                    var step1 = file;
-                    var tempfile = step1 + "temp.cs";
-                    var lines = File.ReadLines(step1).ToArray();
+                    var tempfile = file + "temp.cs";
+                    var lines = File.ReadLines(file).ToArray();
                     File.WriteAllLines(tempfile, ahstep);
                     // nocrafting starts true; only a CraftingComponent attribute clears it.
                     bool nocrafting = true; //check if doesn't have craftingcomponent
@@ -793,10 +788,10 @@ namespace ecoserversetupcs
                     }
                     if (isprocessed)
                     {
-                        File.Delete(step1);
-                        File.Move(tempfile, step1);
+                        File.Delete(file);
+                        File.Move(tempfile, file);
                         var atable = SelectedFolder + @"\Mods\AEmod\fueledlight.cfg";
-                        var astep1 = new string[] { step1 };
+                        var astep1 = new string[] { file };
                         File.AppendAllLines(atable, astep1);
                     }
                     else
@@ -977,7 +972,6 @@ namespace ecoserversetupcs
                 {
                     File.Delete(tempfile);
                 }
-                step1 = SelectedFolder + ItemFolder + @"\Petroleum.cs";
                 step1 = SelectedFolder + ObjectFolder + @"\Factory.cs";
                 lines = File.ReadLines(step1).ToArray();
                 var gstep2 = new string[] { "//AEmod-Endgame", "" };
@@ -2203,10 +2197,9 @@ namespace ecoserversetupcs
                 fileList = Directory.GetFiles(step5);
                 foreach (string file in fileList)
                 {
-                    var done = file;
                     var found = Path.GetFileName(file);
                     var donen = setuplocation + ahome1 + @"\" + found;
-                    File.Copy(done, donen);
+                    File.Copy(file, donen);
                 }
                 var ahome2 = @"\AEmod\FurnitureObjects";
                 var step6 = step4 + ahome2;
@@ -2214,10 +2207,9 @@ namespace ecoserversetupcs
                 fileList = Directory.GetFiles(step6);
                 foreach (string file in fileList)
                 {
-                    var done = file;
                     var found = Path.GetFileName(file);
                     var donen = setuplocation + ahome2 + @"\" + found;
-                    File.Copy(done, donen);
+                    File.Copy(file, donen);
                 }
                 // With the claysub option the techs come from FurnitureTechsMod, but they are
                 // installed under the same FurnitureTechs name either way.
@@ -2230,10 +2222,9 @@ namespace ecoserversetupcs
                     fileList = Directory.GetFiles(step7);
                     foreach (string file in fileList)
                     {
-                        var done = file;
                         var found = Path.GetFileName(file);
                         var donen = setuplocation + ahome3 + @"\" + found;
-                        File.Copy(done, donen);
+                        File.Copy(file, donen);
                     }
                 } else
                 {
@@ -2243,10 +2234,9 @@ namespace ecoserversetupcs
                     fileList = Directory.GetFiles(step7);
                     foreach (string file in fileList)
                     {
-                        var done = file;
                         var found = Path.GetFileName(file);
                         var donen = setuplocation + ahome3 + @"\" + found;
-                        File.Copy(done, donen);
+                        File.Copy(file, donen);
                     }
                 }
             }
