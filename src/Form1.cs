@@ -359,8 +359,8 @@ namespace ecoserversetupcs
                 {
                     Console.WriteLine(file);
                     var lines = File.ReadLines(file).ToArray();
-                    var rq = false;
-                    var feq = false;
+                    var hasLink = false;
+                    var hasLinkInit = false;
                     isprocessed = false;
                     var step2 = new string[] { "//AEmod-Link", "" };
                     var tempfile = file + "temp.cs";
@@ -371,24 +371,24 @@ namespace ecoserversetupcs
                     {
                         if (l.Contains("[RequireComponent(typeof(LinkComponent))]"))
                         {
-                            rq = true;
+                            hasLink = true;
                         }
                         if (l.Contains("this.GetComponent<LinkComponent>().Initialize("))
                         {
-                            feq = true;
+                            hasLinkInit = true;
                         }
                     }
                     // Only objects that declare [RequireComponent(typeof(LinkComponent))] are
                     // rewritten. Other files get just the header in their temp file, which is
                     // deleted below.
-                    if (rq)
+                    if (hasLink)
                     {
                         foreach (string l in lines)
                         {
-                            // feq fixes the mode for the whole file. If a link Initialize call
-                            // already exists, its whole line becomes Initialize(14). Otherwise a
-                            // call is injected at the top of Initialize().
-                            if (feq)
+                            // hasLinkInit fixes the mode for the whole file. If a link Initialize
+                            // call already exists, its whole line becomes Initialize(14). Otherwise
+                            // a call is injected at the top of Initialize().
+                            if (hasLinkInit)
                             {
                                 if (l.Contains("this.GetComponent<LinkComponent>().Initialize("))
                                 {
@@ -460,8 +460,8 @@ namespace ecoserversetupcs
                 {
                     Console.WriteLine(file);
                     var lines = File.ReadLines(file).ToArray();
-                    var rq = false;
-                    var feq = false;
+                    var hasLink = false;
+                    var hasLinkInit = false;
                     isprocessed = false;
                     var step2 = new string[] { "//AEmod-Link", "" };
                     var tempfile = file + "temp.cs";
@@ -470,18 +470,18 @@ namespace ecoserversetupcs
                     {
                         if (l.Contains("[RequireComponent(typeof(LinkComponent))]"))
                         {
-                            rq = true;
+                            hasLink = true;
                         }
                         if (l.Contains("this.GetComponent<LinkComponent>().Initialize("))
                         {
-                            feq = true;
+                            hasLinkInit = true;
                         }
                     }
-                    if (rq)
+                    if (hasLink)
                     {
                         foreach (string l in lines)
                         {
-                            if (feq)
+                            if (hasLinkInit)
                             {
                                 if (l.Contains("this.GetComponent<LinkComponent>().Initialize("))
                                 {
@@ -1753,23 +1753,23 @@ namespace ecoserversetupcs
                         // ObjectFolder2 and may already have marked this file. When that option is
                         // also chosen, both markers are kept. Otherwise the second line is blank,
                         // matching the usual two-line header.
-                        var as2tep2 = new string[] { "//AEmod-Link", "//AEmod-Endgame" };
+                        var a2step2 = new string[] { "//AEmod-Link", "//AEmod-Endgame" };
                         tempfile = step1 + "temp.cs";
-                        File.WriteAllLines(tempfile, as2tep2);
+                        File.WriteAllLines(tempfile, a2step2);
                     }
                     else
                     {
-                        var as2tep2 = new string[] { "//AEmod-Endgame", "" };
+                        var a2step2 = new string[] { "//AEmod-Endgame", "" };
                         tempfile = step1 + "temp.cs";
-                        File.WriteAllLines(tempfile, as2tep2);
+                        File.WriteAllLines(tempfile, a2step2);
                     }
                     // This file is replaced and logged even though it now holds only comments.
                     // That happens only when ComputerLab.cs itself was committed just above.
                     File.Delete(step1);
                     File.Move(tempfile, step1);
-                    var as2table = SelectedFolder + @"\Mods\AEmod\endgame.cfg";
-                    var as2tep1 = new string[] { step1 };
-                    File.AppendAllLines(as2table, as2tep1);
+                    var a2table = SelectedFolder + @"\Mods\AEmod\endgame.cfg";
+                    var a2step1 = new string[] { step1 };
+                    File.AppendAllLines(a2table, a2step1);
 
                 }
                 else
@@ -1929,9 +1929,9 @@ namespace ecoserversetupcs
                 }
                 step1 = SelectedFolder + ItemFolder + @"\RoadTool.cs";
                 lines = File.ReadLines(step1).ToArray();
-                var strey = new string[] { "//AEmod-Roadtool", "" };
+                var bstep2 = new string[] { "//AEmod-Roadtool", "" };
                 tempfile = step1 + "temp.cs";
-                File.WriteAllLines(tempfile, strey);
+                File.WriteAllLines(tempfile, bstep2);
                 isprocessed = false;
                 lines = File.ReadLines(step1).ToArray();
                 gotonext = false;
@@ -1954,14 +1954,14 @@ namespace ecoserversetupcs
                         {
                             // The property is added right after the Description line. The rate is
                             // DurabilityMax / 2500f; a DurabilityMax of 5000 gives 2.
-                            var strey3 = new string[] { l, "public override float DurabilityRate { get { return DurabilityMax / 2500f; } }" };
-                            File.AppendAllLines(tempfile, strey3);
+                            var bstep3 = new string[] { l, "public override float DurabilityRate { get { return DurabilityMax / 2500f; } }" };
+                            File.AppendAllLines(tempfile, bstep3);
                             isprocessed = true;
                         }
                         else
                         {
-                            var strey3 = new string[] { l };
-                            File.AppendAllLines(tempfile, strey3);
+                            var bstep3 = new string[] { l };
+                            File.AppendAllLines(tempfile, bstep3);
                         }
                     }
                 }
@@ -2007,16 +2007,16 @@ namespace ecoserversetupcs
             {
                 // This is the same copy as Pills, from AEmod\Nuclearmod to Mods\AEmod\Nuclearmod,
                 // under the same overwrite rule.
-                var foodstep1 = Application.StartupPath;
-                var foodhome1 = SelectedFolder + @"\Mods";
-                var foodhome2 = @"\AEmod\Nuclearmod";
-                var foodstep2 = foodstep1 + foodhome2;
-                Directory.CreateDirectory(foodhome1 + foodhome2);
-                fileList = Directory.GetFiles(foodstep2);
+                var nuclearstep1 = Application.StartupPath;
+                var nuclearhome1 = SelectedFolder + @"\Mods";
+                var nuclearhome2 = @"\AEmod\Nuclearmod";
+                var nuclearstep2 = nuclearstep1 + nuclearhome2;
+                Directory.CreateDirectory(nuclearhome1 + nuclearhome2);
+                fileList = Directory.GetFiles(nuclearstep2);
                 foreach (string file in fileList)
                 {
                     var afile = Path.GetFileName(file);
-                    var found = foodhome1 + foodhome2 + @"\" + afile;
+                    var found = nuclearhome1 + nuclearhome2 + @"\" + afile;
                     File.Copy(file, found);
                 }
                 // When Endgame is also chosen, it has already written the three-type network into
