@@ -543,7 +543,7 @@ namespace ecoserversetupcs
 				if (File.Exists(configFile))
 				{
 					// Each endgame sub-block reads checkendgame.cfg again. From Factory.cs on, the
-					// array read at 668 is reused.
+					// list read for Factory.cs is reused.
 					fileList = File.ReadLines(configFile).ToArray();
 					foreach (string entry in fileList)
 					{
@@ -1304,7 +1304,7 @@ namespace ecoserversetupcs
 							}
 						}
 						// This swap has no isprocessed check, so the ingredient pass is always
-						// committed. The file is then read back at 1213 for the class pass.
+						// committed. The file is then read back for the class pass.
 						File.Delete(targetFile);
 						File.Move(tempFile, targetFile);
 						lines = File.ReadLines(targetFile).ToArray();
@@ -1326,7 +1326,7 @@ namespace ecoserversetupcs
 									// also lists PlasmaContainerObject with a count of 1.
 									if (aenuclear)
 									{
-										// tempFile was moved onto targetFile at 1212, so
+										// tempFile was moved onto targetFile above, so
 										// AppendAllLines creates it anew here. This second pass
 										// starts with no marker header of its own; the header from
 										// the first pass is already in the lines being copied.
